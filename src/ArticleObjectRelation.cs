@@ -19,9 +19,14 @@ namespace GALREVAN.ContentService.Entities
         /// The key is assigned by the caller, never by the database, and refers to an article in
         /// cms_Storyline.
         /// </summary>
-        [ForeignKey("cms_Storyline")]
+        [ForeignKey("Article")]
         [DatabaseGenerated(DatabaseGeneratedOption.None)]
         public Guid ArticleId { get; set; }
+
+        /// <summary>
+        /// The article in cms_Storyline that ArticleId refers to.
+        /// </summary>
+        public ArticleEntity Article { get; set; }
 
         public Guid CategoryId { get; set; }
 
